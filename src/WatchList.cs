@@ -8,7 +8,7 @@ namespace ZalleDor
         public static void OpenWatchListFile()
         {
             VariablesWatchListRecords wle = new VariablesWatchListRecords();
-            string file = (MainWorker.userPathSettings);
+            string file = MainWorker.userPathSettings;
             // The watch list lives in ACLog's settings folder, found by swapping the program name
             // in this program's own settings path.
             file = file.Replace("ON-QSO-Party", "ACLog");
