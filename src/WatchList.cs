@@ -7,7 +7,6 @@ namespace ZalleDor
     {
         public static void OpenWatchListFile()
         {
-            VariablesWatchListRecords wle = new VariablesWatchListRecords();
             string file = MainWorker.userPathSettings;
             // The watch list lives in ACLog's settings folder, found by swapping the program name
             // in this program's own settings path.
@@ -25,7 +24,7 @@ namespace ZalleDor
                     foreach (string line in FileFunctions.ReadAsciiFile(file, true))
                     {
                         // parse line
-                        wle = new VariablesWatchListRecords();
+                        VariablesWatchListRecords wle = new VariablesWatchListRecords();
                         // A line with no comma yields one field, so reading the second field
                         // throws and the load stops there, reported in the message box.
                         List<string> entry = StringFunctions.ParseCommaDelimitedData(line);
